@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ask8Ball : MonoBehaviour
+{
+    public Text displayAnswers;
+
+    public string[] magicBallAnswers = { "Not likely", "Well maybe", "Things are looking good", "You know the answer...", "Sure!", "Not likely", "Yes", "No"};
+    System.Random r = new System.Random();
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+
+    public void buttonClick(){
+        displayAnswers.text = magicBallAnswers[r.Next(0, 8)];
+    }
+}
