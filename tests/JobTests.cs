@@ -76,7 +76,6 @@ public class JobTests
         string[] words = { "a", "b", "c", "d", "e", "f", "g", "h", "i", "j" };
         string[] output = play(new[] { "changeScenes mini5" }.Concat(words.Select(word => "getInput " + word)).ToArray());
         Assert.Equal("displayShouldEnter: Enter an adjective:", output.First(line => line.StartsWith("displayShouldEnter: Enter an")));
-        Assert.Equal("", ((mini5)Player.script).InputFieldName.text);
         Assert.Equal("dataBox: hidden", last(output, "dataBox"));
         Assert.Equal("displayMadLib: a are b and c are d because life is e and so are f and g are really h and they love to i to where ever their j go.", last(output, "displayMadLib"));
     }

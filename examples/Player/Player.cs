@@ -97,16 +97,13 @@ public class Player
     // Update on each live component, then the script's Text and GameObject fields.
     static void runFrame()
     {
-        foreach (GameObject gameObject in scene)
+        foreach (GameObject gameObject in scene.FindAll(gameObject => !gameObject.destroyed))
         {
             foreach (MonoBehaviour component in gameObject.components)
             {
                 try
                 {
-                    if (!gameObject.destroyed)
-                    {
-                        component.runFrame();
-                    }
+                    component.runFrame();
                 }
                 catch (Exception e)
                 {
