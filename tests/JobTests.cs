@@ -51,6 +51,10 @@ public class JobTests
     {
         string[] output = play("changeScenes mini2", "inputField1 20", "inputField2 23");
         Assert.Equal("displayText: Sum is: 43", last(output, "displayText"));
+        // A lone minus shows no sum and throws nothing; numbers past 16 bits add up.
+        output = play("changeScenes mini2", "inputField1 -", "inputField2 2000000000", "inputField1 2000000000");
+        Assert.DoesNotContain(output, line => line.Contains("Exception"));
+        Assert.Equal("displayText: Sum is: 4000000000", last(output, "displayText"));
     }
 
     [Fact]
@@ -68,6 +72,9 @@ public class JobTests
         Assert.Equal("displayText2: 9 is greater than 5", last(output, "displayText2"));
         output = play("changeScenes mini4", "inputField1 5", "inputField2 5");
         Assert.Equal("displayText1: 5 is equal to 5", last(output, "displayText1"));
+        output = play("changeScenes mini4", "inputField1 abc", "inputField2 5", "inputField1 40000");
+        Assert.DoesNotContain(output, line => line.Contains("Exception"));
+        Assert.Equal("displayText1: 40000 is greater than 5", last(output, "displayText1"));
     }
 
     [Fact]
@@ -85,6 +92,9 @@ public class JobTests
     {
         Assert.Equal("displayText: 7 is an odd number.", last(play("changeScenes mini6", "inputField 7"), "displayText"));
         Assert.Equal("displayText: 10 is an even number.", last(play("changeScenes mini6", "inputField 10"), "displayText"));
+        string[] output = play("changeScenes mini6", "inputField 40001", "inputField -");
+        Assert.DoesNotContain(output, line => line.Contains("Exception"));
+        Assert.Equal("displayText: 40001 is an odd number.", last(output, "displayText"));
     }
 
     [Fact]
@@ -96,11 +106,22 @@ public class JobTests
     }
 
     [Fact]
-    public void guessOfOneOnEasyIsNeverTooHigh()
+    public void guessOfOneOnEasyIsNeverTooHighAndTriesAreCounted()
     {
-        string[] output = play("changeScenes mini8", "inputField1 Easy", "inputField2 1", "buttonCheck");
+        string[] output = play(new[] { "changeScenes mini8", "inputField1 Easy", "inputField2 1" }.Concat(Enumerable.Repeat("buttonCheck", 200)).ToArray());
         Assert.Equal("displayEnterNumber: Enter a number: (1-10)", last(output, "displayEnterNumber"));
-        Assert.Contains(last(output, "displayCongrats"), new[] { "displayCongrats: Guess is too low.", "displayCongrats: Congrats you guessed the number! It took you 1 tries." });
+        // Each congrats counts the checks since the last one.
+        int tries = 0;
+        foreach (string line in output.Where(line => line.StartsWith("displayCongrats: ") && line != "displayCongrats: "))
+        {
+            tries++;
+            if (line != "displayCongrats: Guess is too low.")
+            {
+                Assert.Equal("displayCongrats: Congrats you guessed the number! It took you " + tries + " tries.", line);
+                tries = 0;
+            }
+        }
+        Assert.Contains(output, line => line.StartsWith("displayCongrats: Congrats"));
     }
 
     [Fact]
@@ -126,10 +147,10 @@ public class JobTests
     [Fact]
     public void errorIsPrintedAndTheNextFrameWorks()
     {
-        string[] output = play("changeScenes mini2", "inputField1 abc", "inputField2 1", "nosuch", "inputField1 2");
+        string[] output = play("changeScenes mini8", "inputField1 Easy", "inputField2 abc", "buttonCheck", "nosuch", "inputField2 1", "buttonCheck");
         Assert.Contains(output, line => line.StartsWith("FormatException: "));
         Assert.Contains("Exception: nothing in the scene is named nosuch", output);
-        Assert.Equal("displayText: Sum is: 3", last(output, "displayText"));
+        Assert.NotEqual("displayCongrats: ", last(output, "displayCongrats"));
     }
 
     [Fact]

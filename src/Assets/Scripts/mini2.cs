@@ -13,7 +13,7 @@ public class mini2 : MonoBehaviour
     private string num2String;
     private int num1;
     private int num2;
-    private int sum;
+    private long sum;
     // Start is called before the first frame update
     void Start()
     {
@@ -35,10 +35,12 @@ public class mini2 : MonoBehaviour
         num2String = n2;
         num1String = inputField1.text;
         num2String = inputField2.text;
-        num1 = Convert.ToInt16(num1String);
-        num2 = Convert.ToInt16(num2String);
+        if(!int.TryParse(num1String, out num1) || !int.TryParse(num2String, out num2))
+        {
+            return;
+        }
 
-        sum = num1 + num2;
+        sum = (long)num1 + num2;
 
         displayText.text = "Sum is: " + sum;
 

@@ -34,8 +34,10 @@ public class mini4 : MonoBehaviour
         num1String = inputField1.text;
         num2String = inputField2.text;
 
-        num1 = Convert.ToInt16(num1String);
-        num2 = Convert.ToInt16(num2String);
+        if (!int.TryParse(num1String, out num1) || !int.TryParse(num2String, out num2))
+        {
+            return;
+        }
 
         if(num1 > num2)
         {

@@ -20,9 +20,9 @@ public class mini6 : MonoBehaviour
     void Update()
     {
         enteredNum = inputField.text;
-        if(enteredNum != "")
+        if(enteredNum != "" && int.TryParse(enteredNum, out int parsed))
         {
-            num1 = Convert.ToInt16(enteredNum);
+            num1 = parsed;
             rem1 = num1 % 2;
         }
 

@@ -23,6 +23,8 @@ public class mini8 : MonoBehaviour
     public bool easyBool = false;
     public bool mediumBool = false;
     public bool hardBool = false;
+
+    public int count = 1;
     // Start is called before the first frame update
     void Start()
     {
@@ -88,7 +90,6 @@ public class mini8 : MonoBehaviour
     public void getEasyNumber()
     {
         
-        int count = 1;
 
         int userGuess = 0;
 
@@ -101,6 +102,7 @@ public class mini8 : MonoBehaviour
         {
             
             displayCongrats.text = "Congrats you guessed the number! It took you " + count + " tries.";
+            count = 1;
             
         }
         else if (userGuess < answer)
@@ -126,7 +128,6 @@ public class mini8 : MonoBehaviour
     public void getMediumNumber()
     {
         
-        int count = 1;
         int userGuess = 0;
         System.Random number = new System.Random();
         int answer = number.Next(1, 51);
@@ -136,6 +137,7 @@ public class mini8 : MonoBehaviour
         if(userGuess == answer)
         {
             displayCongrats.text = "Congrats you guessed the number! It took you " + count + " tries.";
+            count = 1;
         }
         else if (userGuess < answer)
         {
@@ -154,7 +156,6 @@ public class mini8 : MonoBehaviour
     public void getHardNumber()
     {
         
-        int count = 1;
         int userGuess = 0;
         System.Random number = new System.Random();
         int answer = number.Next(1, 101);
@@ -164,6 +165,7 @@ public class mini8 : MonoBehaviour
         if(userGuess == answer)
         {
             displayCongrats.text = "Congrats you guessed the number! It took you " + count + " tries.";
+            count = 1;
         }
         else if (userGuess < answer)
         {
