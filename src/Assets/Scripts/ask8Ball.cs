@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -7,7 +6,7 @@ public class ask8Ball : MonoBehaviour
     public Text displayAnswers;
 
     public string[] magicBallAnswers = { "Not likely", "Well maybe", "Things are looking good", "You know the answer...", "Sure!", "Not likely", "Yes", "No"};
-    System.Random r = new System.Random();
+    System.Random random = new System.Random();
     // Start is called before the first frame update
     void Start()
     {
@@ -21,6 +20,6 @@ public class ask8Ball : MonoBehaviour
     }
 
     public void buttonClick(){
-        displayAnswers.text = magicBallAnswers[r.Next(0, 8)];
+        displayAnswers.text = magicBallAnswers[random.Next(0, magicBallAnswers.Length)];
     }
 }
