@@ -19,7 +19,7 @@ public class mini6 : MonoBehaviour
     void Update()
     {
         enteredNum = inputField.text;
-        if(enteredNum != "" && int.TryParse(enteredNum, out int parsed))
+        if(int.TryParse(enteredNum, out int parsed))
         {
             num1 = parsed;
             rem1 = num1 % 2;
