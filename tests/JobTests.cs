@@ -150,7 +150,7 @@ public class JobTests
         string[] output = play("changeScenes mini8", "inputField1 Easy", "inputField2 abc", "buttonCheck", "nosuch", "inputField2 1", "buttonCheck");
         Assert.Contains(output, line => line.StartsWith("FormatException: "));
         Assert.Contains("Exception: nothing in the scene is named nosuch", output);
-        Assert.NotEqual("displayCongrats: ", last(output, "displayCongrats"));
+        Assert.Contains(last(output, "displayCongrats"), new[] { "displayCongrats: Guess is too low.", "displayCongrats: Congrats you guessed the number! It took you 1 tries." });
     }
 
     [Fact]
